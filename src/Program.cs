@@ -22,8 +22,7 @@ namespace ConsoleApplication1 {
     void Work() {
       string path = @"in.xlsx";
 
-      // Relative path, so in.xlsx is resolved against the working directory; the package is never
-      // saved, so clearing the range changes nothing on disk.
+      // Relative path, so in.xlsx is resolved against the working directory.
       using (ExcelPackage package = new ExcelPackage(new FileInfo(path))) {
         ExcelWorksheet sheet = package.Workbook.Worksheets["Sheet1"];
 
@@ -31,6 +30,7 @@ namespace ConsoleApplication1 {
         // here and Main prints the message.
         ExcelRange range = sheet.Cells[sheet.Dimension.Start.Row, sheet.Dimension.Start.Column, sheet.Dimension.End.Row, sheet.Dimension.End.Column];
         range.Value = null;
+        package.Save();
       }
     }
   }

@@ -22,5 +22,13 @@ namespace ConsoleApplication1 {
       TargetInvocationException ex = Assert.Throws<TargetInvocationException>(() => Work("Other"));
       Assert.IsType<NullReferenceException>(ex.InnerException);
     }
+
+    [Fact]
+    public void ClearsSheet1() {
+      Work("Sheet1");
+      using (ExcelPackage package = new ExcelPackage(new FileInfo("in.xlsx"))) {
+        Assert.Null(package.Workbook.Worksheets["Sheet1"].Dimension);
+      }
+    }
   }
 }
